@@ -30,11 +30,10 @@ namespace SplitContainer.My {
         // the second test inside the lock stops two threads that both passed the first test from
         // attaching it twice.
         if ((addedHandler == false)) {
-          object obj = addedHandlerLockObject;
           // Throws if the lock object were a boxed value type, since each box would be a different
           // monitor.
-          global::Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-          global::System.Threading.Monitor.Enter(obj);
+          global::Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(addedHandlerLockObject);
+          global::System.Threading.Monitor.Enter(addedHandlerLockObject);
           try {
             if ((addedHandler == false)) {
               global::SplitContainer.My.MyProject.Application.Shutdown += new global::Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
@@ -43,7 +42,7 @@ namespace SplitContainer.My {
               addedHandler = true;
             }
           } finally {
-            global::System.Threading.Monitor.Exit(obj);
+            global::System.Threading.Monitor.Exit(addedHandlerLockObject);
           }
         }
         return defaultInstance;
